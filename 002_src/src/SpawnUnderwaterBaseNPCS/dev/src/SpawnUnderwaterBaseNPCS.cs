@@ -6,6 +6,7 @@ using GTA.Math;
 
 public partial class SpawnUnderwaterBaseNPCS : Script
 {
+    private int EnemyRelationShipGroup;
 
     public SpawnUnderwaterBaseNPCS()
     {
