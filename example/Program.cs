@@ -21,9 +21,10 @@ static class Program
                 Console.WriteLine("unknown key: " + line);
                 continue;
             }
+            Keys key = (Keys)Enum.Parse(typeof(Keys), name);
             foreach (Script script in scripts)
             {
-                script.RaiseKeyUp((Keys)Enum.Parse(typeof(Keys), name));
+                script.RaiseKeyUp(key);
             }
             Frame(scripts);
         }
