@@ -6,7 +6,7 @@ using GTA.Math;
 
 public class SecretUnderwaterBase : Script
 {
-    private int EnemyRelationShipGroup = Function.Call<int>(Hash.ADD_RELATIONSHIP_GROUP, "HATES_PLAYER");
+    private int EnemyRelationShipGroup = Function.Call<int>(Hash.GET_HASH_KEY, "HATES_PLAYER");
     public SecretUnderwaterBase()
     {
         List<int> Props = new List<int>();

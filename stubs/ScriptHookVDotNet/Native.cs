@@ -1,4 +1,4 @@
-// Stand-in for GTA V with ScriptHookVDotNet v2: the three natives the scripts call, done for real.
+// Stand-in for GTA V with ScriptHookVDotNet v2: the two natives the scripts call, done for real.
 using System;
 
 namespace GTA.Native
@@ -6,7 +6,6 @@ namespace GTA.Native
     public enum Hash
     {
         GET_HASH_KEY,
-        ADD_RELATIONSHIP_GROUP,
         SET_PED_RELATIONSHIP_GROUP_HASH
     }
 
@@ -47,7 +46,6 @@ namespace GTA.Native
             switch (hash)
             {
                 case Hash.GET_HASH_KEY:
-                case Hash.ADD_RELATIONSHIP_GROUP:
                     return (T)(object)HashKey((string)arguments[0].Value);
                 case Hash.SET_PED_RELATIONSHIP_GROUP_HASH:
                     ((Ped)arguments[0].Value).RelationshipGroup = (int)arguments[1].Value;
