@@ -4,7 +4,7 @@ using GTA.Native;
 using System.Windows.Forms;
 using GTA.Math;
 
-public partial class SpawnUnderwaterBaseNPCS : Script
+public class SpawnUnderwaterBaseNPCS : Script
 {
     private int EnemyRelationShipGroup;
 
